@@ -97,9 +97,7 @@ public class donutcollider : MonoBehaviour {
 				GameObject.Find ("cut").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("cut").GetComponent<tk2dButton> ().enabled = true;
 			}
-			// Count 4 has no block, so the fourth hit only increments the counter and the fifth
-			// hit does the last move.
-			if (count == 5) {
+			if (count == 4) {
 				Destroy (col.gameObject.GetComponent<Drag> ());
 				GameObject.Find ("cut").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("hand").GetComponent<SpriteRenderer> ().enabled = false;
