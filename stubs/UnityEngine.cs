@@ -208,6 +208,8 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
+			if (target == null)
+				return;
 			var go = target as GameObject ?? ((Component)target).gameObject;
 			go.kept = true;
 			Engine.Log(go.name + " kept");

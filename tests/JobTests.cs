@@ -38,17 +38,21 @@ public class JobTests : Game
 		Assert.True(Logged("ad ShowBanner Top") && Logged("ad LoadInterstitial iads") && Logged("ad LoadVideo vads"));
 	}
 
-	[Fact]
-	public void Play_keeps_the_camera_and_loads_the_selection_after_a_moment()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void Play_keeps_the_camera_and_loads_the_selection_after_a_moment(bool soundOff)
 	{
 		Play(1);
+		if (soundOff)
+			Player.Tap("Soff button");
 		Player.Tap("Play");
 		Player.Wait(0.2f);
 		Assert.Equal(1, Application.loadedLevel);
 		Player.Wait(0.2f);
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.NotNull(Find("tk2dCamera"));
-		Assert.NotNull(Find("off"));
+		Assert.Equal(!soundOff, Find("off") != null);
 		Assert.True(Logged("ad HideBanner") && Logged("ad ShowInterstitial iads"));
 	}
 
