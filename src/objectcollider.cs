@@ -9,8 +9,8 @@ using DG.Tweening;
 public class objectcollider : MonoBehaviour {
 
 	/// <summary>
-	/// Flags are static and shared by all instances; they are not reset on scene load, only after
-	/// all four are set.
+	/// Flags are static and shared by all instances; Start clears them when the scene loads, and
+	/// Update after all four are set.
 	/// </summary>
 	static bool donut=false;
 	static bool donut1=false;
@@ -18,7 +18,10 @@ public class objectcollider : MonoBehaviour {
 	static bool donut3=false;
 	// Use this for initialization
 	void Start () {
-	
+		donut = false;
+		donut1 = false;
+		donut2 = false;
+		donut3 = false;
 	}
 	
 	// Update is called once per frame

@@ -10,8 +10,8 @@ public class oilcollider : MonoBehaviour
 {
 
 	/// <summary>
-	/// Static flags are shared and only reset when all four are true, so a partial set carries over
-	/// if the scene reloads.
+	/// Static flags are shared; Start clears them when the scene loads, so a partial set does not
+	/// carry over, and Update clears them once all four are true.
 	/// </summary>
 	static bool donut=false;
 	static bool donut1=false;
@@ -20,7 +20,10 @@ public class oilcollider : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-	
+		donut = false;
+		donut1 = false;
+		donut2 = false;
+		donut3 = false;
 	}
 	
 	// Update is called once per frame

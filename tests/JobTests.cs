@@ -204,6 +204,37 @@ public class JobTests : Game
 	}
 
 	[Fact]
+	public void Frying_begins_again_after_a_restart()
+	{
+		void Restart()
+		{
+			Player.Tap("Pause button");
+			Player.Tap("restart button");
+			Application.LoadLevel(5);
+			Player.Wait(0.1f);
+			Player.Tap("b2");
+			Player.Wait(3.5f);
+		}
+		Play(5);
+		Player.Tap("b2");
+		Player.Wait(3.5f);
+		Drop("donut", "oil", 1.2f);
+		Restart();
+		foreach (string donut in new[] { "donut1", "donut2", "donut3" }) Drop(donut, "oil", 1.2f);
+		Assert.False(Find("b1").GetComponent<tk2dButton>().enabled);
+		Drop("donut", "oil", 1.2f);
+		Player.Tap("b1");
+		Player.Wait(12f);
+		Drop("donut", "GameObject", 1.2f);
+		Restart();
+		foreach (string donut in new[] { "donut", "donut1", "donut2", "donut3" }) Drop(donut, "oil", 1.2f);
+		Player.Tap("b1");
+		Player.Wait(12f);
+		foreach (string donut in new[] { "donut1", "donut2", "donut3" }) Drop(donut, "GameObject", 1.2f);
+		Assert.False(Logged("tweens 88 play"));
+	}
+
+	[Fact]
 	public void Decorating_bases_replace_each_other_and_next_keeps_the_donut()
 	{
 		Play(6);
