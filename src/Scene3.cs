@@ -95,8 +95,7 @@ public class Scene3 : MonoBehaviour {
          GameObject.Find("donut1").GetComponent<BoxCollider>().enabled = true;
          GameObject.Find("donut2").GetComponent<BoxCollider>().enabled = true;
          GameObject.Find("donut3").GetComponent<BoxCollider>().enabled = true;
-         // The object named "GameObject" gets its collider enabled here, likely the drop target
-         // for the donuts.
+         // The object named "GameObject" is the plate; its objectcollider takes the dropped donuts.
          GameObject.Find("GameObject").GetComponent<BoxCollider>().enabled = true;
          yield return new WaitForSeconds(1f);
          GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = true;

@@ -10,8 +10,7 @@ public class loading : MonoBehaviour {
 
 	// Use this for initialization
 	IEnumerator Start () {
-		// Each sprite step waits 0.5 seconds; the whole sequence takes about 7.5 seconds before
-		// the load.
+		// Each sprite step waits 0.5 seconds; the whole sequence takes 7 seconds before the load.
 		GameObject.Find ("1").GetComponent<SpriteRenderer> ().enabled = true;
 		yield return new WaitForSeconds (0.5f);
 		GameObject.Find ("2").GetComponent<SpriteRenderer> ().enabled = true;
